@@ -45,7 +45,7 @@ namespace SendEmailToMultipleEmailAddressesWithInlineImage
             mailmessage.Body = bodycontent;
             mailmessage.BodyEncoding = System.Text.Encoding.UTF8;
             mailmessage.IsBodyHtml=true;
-            SmtpClient smtpclient = new SmtpClient("smtp.gmail.com", 587);
+            SmtpClient smtpclient = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.gmail.com", 587);
             System.Net.NetworkCredential credential = new System.Net.NetworkCredential("sender@mail.example", "<SMTP_PASSWORD>");
             smtpclient.EnableSsl = true;
             smtpclient.UseDefaultCredentials = false;
