@@ -13,7 +13,7 @@ def fetch(fields=None):
 
 
 def saved():
-    return set(os.listdir("run/mail/new")) if os.path.isdir("run/mail/new") else set()
+    return set(os.listdir("run/mail/new"))
 
 
 def send(to):
