@@ -20,7 +20,7 @@ namespace SendEmailToMultipleEmailAddressesWithInlineImage
 
 
             string toaddress = email_ids;
-            string[] emailstring = toaddress.Split(',');
+            string[] emailstring = toaddress.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             MailMessage mailmessage = new MailMessage();
             mailmessage.From = new MailAddress(sender1);
@@ -57,6 +57,11 @@ namespace SendEmailToMultipleEmailAddressesWithInlineImage
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                alternateview.Dispose();
+                smtpclient.Dispose();
             }
 
         }

@@ -1,5 +1,4 @@
-# Stand-in for the SMTP server that the page sends through (smtp.gmail.com:587), on localhost:587:
-# STARTTLS, a sign-in stand-in that accepts any login, and each message saved whole into a maildir.
+# Stand-in for the page's SMTP server (smtp.gmail.com:587) on localhost:587: STARTTLS, any login, a maildir.
 import ssl, sys, threading
 from aiosmtpd.controller import Controller
 from aiosmtpd.handlers import Mailbox
