@@ -19,8 +19,7 @@ namespace SendEmailToMultipleEmailAddressesWithInlineImage
             string sender1 = "sender@mail.example";
 
 
-            string toaddress = email_ids;
-            string[] emailstring = toaddress.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] emailstring = email_ids.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             MailMessage mailmessage = new MailMessage();
             mailmessage.From = new MailAddress(sender1);
